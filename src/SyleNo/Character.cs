@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Character : MonoBehaviour {
+
+public CharacterModel model;
+
+
+
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ColorCircle : MonoBehaviour {
+ 
+	public void Update () {
+
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class gem : MonoBehaviour {
+
+public gemModel model;
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class TileFloorModel : MonoBehaviour {
+
+    public Tile owner;
+    
+}
