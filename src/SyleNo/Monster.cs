@@ -7,6 +7,16 @@ public Character hero;
 public float moveSpeed;
 public float turnSpeed;
 
+public void init(Character c){
+	hero = c;
+	var g = GameObject.CreatePrimitive(PrimitiveType.Quad);
+	g.transform.parent = transform;
+	g.transform.localPosition = new Vector3(0,0,0);
+	model = (MonsterModel)g.AddComponent("MonsterModel");
+	moveSpeed = 1.5f;
+	turnSpeed = 180;
+}
+
 public void move(){
 	   move(1);
 	}

@@ -11,6 +11,7 @@ public Array monsters;
 public Array tiles;
 public GameObject colorFolder;
 public GameObject camera;
+public GameObject gemFolder;
 
 
 
@@ -29,6 +30,14 @@ public void Start (){
 	colorFolder = new GameObject();
 	colorFolder.name = "Color Circles";
 
+	gemFolder = new GameObject();
+	gemFolder.name = "Gems";
+
+	camera = new GameObject();
+	camera.name = "Camera";
+	camera.transform.parent = transform;
+	camera.AddComponent("CameraMovement");
+
 	addCharacter(0,0);
 
 	addCircle(0);
@@ -39,6 +48,11 @@ public void Start (){
 	addMonster(4,3,character);
 
 	protolevelInit();
+
+	addGem(-6,6,1);
+	addGem(-2,6,2);
+	addGem(2,6,3);
+	addGem(6,6,4);
 	
 }
 
@@ -60,6 +74,14 @@ public void addCircle(int color){
 	dynamic c = g.AddComponent("ColorCircle");
 	c.transform.parent = colorFolder.transform;
 	c.init(color);
+}
+
+public void addGem(float x, float y, int type){
+	var g = new GameObject();
+	dynamic c = g.AddComponent("gem");
+	c.transform.parent = gemFolder.transform;
+	c.transform.position = new Vector3(x, y, 0);
+	c.init(type);
 }
 
 public void addMonster(float x, float y, Character c){
