@@ -1,4 +1,4 @@
-// Stands in for Unity's components: Component, MonoBehaviour, Collider, BoxCollider, Renderer and its Material.
+// Stands in for Unity's components: Component, MonoBehaviour, Collider, BoxCollider, Rigidbody, Renderer and its Material.
 using System;
 
 namespace UnityEngine {
@@ -24,6 +24,10 @@ namespace UnityEngine {
 	public class BoxCollider : Collider {
 		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
+	}
+
+	public class Rigidbody : Component {
+		public bool isKinematic;
 	}
 
 	public class Renderer : Component {

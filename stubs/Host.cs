@@ -35,7 +35,7 @@ namespace UnityEngine {
 
 		static void call(object target, string method, params object[] args) => target.GetType().GetMethod(method)?.Invoke(target, args);
 
-		// Each enabled collider whose object has OnTriggerEnter is told once of each collider it enters, if either is a trigger.
+		// Each enabled collider whose object has OnTriggerEnter is told once of each collider it enters, if either is a trigger and either has a Rigidbody on its object or a parent.
 		static void triggers() {
 			var colliders = objects.Where(o => o.active).SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToList();
 			var now = new HashSet<(Collider, Collider)>();
@@ -43,7 +43,7 @@ namespace UnityEngine {
 				var listeners = a.gameObject.components.OfType<MonoBehaviour>().Where(m => m.GetType().GetMethod("OnTriggerEnter") != null).ToList();
 				if (listeners.Count == 0) continue;
 				foreach (var b in colliders) {
-					if (a == b || !(a.isTrigger || b.isTrigger) || !overlap(a, b)) continue;
+					if (a == b || !(a.isTrigger || b.isTrigger) || !(body(a) || body(b)) || !overlap(a, b)) continue;
 					now.Add((a, b));
 					if (!touching.Contains((a, b))) {
 						foreach (var m in listeners) call(m, "OnTriggerEnter", b);
@@ -51,6 +51,13 @@ namespace UnityEngine {
 				}
 			}
 			touching = now;
+		}
+
+		static bool body(Collider c) {
+			for (var t = c.transform; t != null; t = t.parent) {
+				if (t.gameObject.GetComponent(typeof(Rigidbody)) != null) return true;
+			}
+			return false;
 		}
 
 		// Boxes stand upright, from the place, the box's center and size (a quad's is 1 x 1 x 0) times the scale.

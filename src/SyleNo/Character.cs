@@ -12,6 +12,8 @@ public void init(GameManager m){
 	g.collider.enabled = false;
 	var box = (BoxCollider)g.AddComponent("BoxCollider");
 	box.size = new Vector3(0.25f,0.5f,10);
+	var body = (Rigidbody)g.AddComponent("Rigidbody");
+	body.isKinematic = true;
 	model = (CharacterModel)g.AddComponent("CharacterModel");
 	model.Manager = m;
 	model.modelObject = g;
